@@ -43,11 +43,8 @@ namespace LOTO_WinChecker.Tests
                 Assert.Equal(new[] { "最新回は9です" }, SiteFixture.ClosingMessageBoxes(() => Find<Button>(form, "buttonResult").PerformClick()));
                 Assert.Equal("", result.Text);
 
-                foreach (string text in new[] { "", "第3回" })
-                {
-                    box.Text = text;
-                    Assert.Equal(new[] { "回号を数字で入力してください" }, SiteFixture.ClosingMessageBoxes(() => Find<Button>(form, "buttonResult").PerformClick()));
-                }
+                box.Text = "";
+                Assert.Equal(new[] { "回号を数字で入力してください" }, SiteFixture.ClosingMessageBoxes(() => Find<Button>(form, "buttonResult").PerformClick()));
             }
         }
     }

@@ -29,9 +29,10 @@ namespace LOTO_WinChecker
                 return false;
             }
             //指定の文字コードで応答を読み込む
-            StreamReader sr = new StreamReader(res.GetResponseStream(), enc);
-            htmlSrc = sr.ReadToEnd();
-            sr.Close();
+            using (StreamReader sr = new StreamReader(res.GetResponseStream(), enc))
+            {
+                htmlSrc = sr.ReadToEnd();
+            }
             return true;
         }
         /// <summary>

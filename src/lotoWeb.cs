@@ -123,18 +123,21 @@ namespace LOTO_WinChecker
                 }
                 if (tmp <= number && number <= tmp2)
                 {
-                    getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out htmlSrc);
+                    string pageSrc;
+                    getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out pageSrc);
                     // Range pages use different markup from the latest page, so they go through
                     // the backNumber parser.
-                    get_loto6_list_from_src_backNumber(htmlSrc, result_data, number);
-                    return true;
+                    if (get_loto6_list_from_src_backNumber(pageSrc, result_data, number))
+                    {
+                        return true;
+                    }
                 }
             }
 
             //振込結果確認から最新の二つ前の回に対応した結果を見る
             getMatchSrc(htmlSrc, latestTwoPath, out htmlCollect);
-            // htmlSrc still holds the archive index here, because fetching a range page always
-            // returns above. Links are tried from the last one backwards, and the first page that
+            // htmlSrc still holds the archive index here, because range pages are read into
+            // pageSrc. Links are tried from the last one backwards, and the first page that
             // contains the draw ends the search.
             for (int i = htmlCollect.Count - 1; i >= 0; i--)
             {
@@ -520,9 +523,12 @@ namespace LOTO_WinChecker
                 }
                 if (tmp <= number && number <= tmp2)
                 {
-                    getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out htmlSrc);
-                    get_miniloto_list_from_src_backNumber(htmlSrc, result_data, number);
-                    return true;
+                    string pageSrc;
+                    getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out pageSrc);
+                    if (get_miniloto_list_from_src_backNumber(pageSrc, result_data, number))
+                    {
+                        return true;
+                    }
                 }
             }
 

@@ -34,12 +34,12 @@ namespace LOTO_WinChecker.Tests
         [Theory]
         [InlineData("loto6", 8, new[] { 2, 4, 17, 19, 22, 26, 36 })]              // latest page
         [InlineData("loto6", 2, new[] { 2, 8, 14, 21, 23, 38, 42 })]              // range page loto60001
-        [InlineData("loto6", 5, new[] { 1, 3, 5, 9, 18, 40, 36 })]                // lt6-5, after lt6-6
+        [InlineData("loto6", 5, new[] { 1, 3, 5, 9, 18, 40, 36 })]                // lt6-5, after dead range link and lt6-6
         [InlineData("loto7", 6, new[] { 6, 10, 11, 12, 13, 19, 37, 4, 20 })]      // latest page
         [InlineData("loto7", 1, new[] { 5, 6, 13, 21, 26, 28, 36, 18, 35 })]      // lt7-1, after lt7-3
         [InlineData("miniloto", 7, new[] { 10, 14, 24, 28, 29, 26 })]             // latest page
         [InlineData("miniloto", 2, new[] { 3, 8, 14, 17, 22, 26 })]               // range page loto0001
-        [InlineData("miniloto", 5, new[] { 4, 20, 28, 29, 30, 14 })]              // loto-5
+        [InlineData("miniloto", 5, new[] { 4, 20, 28, 29, 30, 14 })]              // loto-5, after dead range link
         public void ResultHoldsMainNumbersInPageOrderThenBonus(string lottery, int number, int[] expected)
         {
             List<int> result_data = null;

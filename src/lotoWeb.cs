@@ -467,7 +467,7 @@ namespace LOTO_WinChecker
             int tmp;
             int latest = 0;
             const string miniLotoStringPath = "http://www.mizuhobank.co.jp/takarakuji/loto/miniloto/index.html";
-            const string loto6BackNumber = "http://www.mizuhobank.co.jp/takarakuji/loto/backnumber/";
+            const string miniLotoBackNumber = "http://www.mizuhobank.co.jp/takarakuji/loto/backnumber/";
             const string latestNumberPath = "(第)([0-9]*)(回</th>)";
             // Exactly four digits follow loto, so the six-number range pages, named loto6 plus
             // four digits, do not match.
@@ -502,7 +502,7 @@ namespace LOTO_WinChecker
             }
 
             //振込結果確認から最新の一つ前の回に対応した結果を見る
-            getHtmlSource(loto6BackNumber + "index.html", Encoding.GetEncoding("utf-8"), out htmlSrc);
+            getHtmlSource(miniLotoBackNumber + "index.html", Encoding.GetEncoding("utf-8"), out htmlSrc);
             getMatchSrc(htmlSrc, latestPastPath, out htmlCollect);
             for (int i = htmlCollect.Count - 1; i >= 0; i--)
             {
@@ -524,7 +524,7 @@ namespace LOTO_WinChecker
                 if (tmp <= number && number <= tmp2)
                 {
                     string pageSrc;
-                    getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out pageSrc);
+                    getHtmlSource(miniLotoBackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out pageSrc);
                     if (get_miniloto_list_from_src_backNumber(pageSrc, result_data, number))
                     {
                         return true;
@@ -537,7 +537,7 @@ namespace LOTO_WinChecker
             // htmlSrc is still the archive index here, as in the six-number lookup.
             for (int i = htmlCollect.Count - 1; i >= 0; i--)
             {
-                getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out htmlSrc);
+                getHtmlSource(miniLotoBackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out htmlSrc);
                 if (get_miniloto_list_from_src(htmlSrc, result_data, number))
                 {
                     return true;
@@ -576,8 +576,8 @@ namespace LOTO_WinChecker
 
             //ミニロト回数取得
             List<string> str_miniLotoNumber = new List<string>();
-            const string findloto6Number = "(<th class=\"bgf7f7f7\">.)([0-9]+)(.</th>)";
-            getMatchSrc(htmlSrc, findloto6Number, out collect);
+            const string findMiniLotoNumber = "(<th class=\"bgf7f7f7\">.)([0-9]+)(.</th>)";
+            getMatchSrc(htmlSrc, findMiniLotoNumber, out collect);
             foreach (Match mc in collect)
             {
                 str_miniLotoNumber.Add(mc.Groups[2].Value.ToString());
@@ -631,8 +631,8 @@ namespace LOTO_WinChecker
 
             //ミニロト回数取得
             List<string> str_miniLotoNumber = new List<string>();
-            const string findloto6Number = "(第)([0-9]+)(回</th>)";
-            getMatchSrc(htmlSrc, findloto6Number, out collect);
+            const string findMiniLotoNumber = "(第)([0-9]+)(回</th>)";
+            getMatchSrc(htmlSrc, findMiniLotoNumber, out collect);
             for (int i = collect.Count - 1; i >= 0; --i)
             {
                 str_miniLotoNumber.Add(collect[i].Groups[2].Value.ToString());

@@ -33,7 +33,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, latestNumberPath, out latestNumberCollect);
             for (int i = latestNumberCollect.Count - 1; i >= 0; i--)
             {
-                if (int.TryParse(latestNumberCollect[i].Groups[2].Value.ToString(), out tmp))
+                if (int.TryParse(latestNumberCollect[i].Groups[2].Value, out tmp))
                 {
                     // Max rather than the first match, so the result does not depend on the order
                     // of the headers on the page.
@@ -76,7 +76,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, latestNumberPath, out latestNumberCollect);
             for (int i = latestNumberCollect.Count - 1; i >= 0; i--)
             {
-                if (int.TryParse(latestNumberCollect[i].Groups[2].Value.ToString(), out tmp))
+                if (int.TryParse(latestNumberCollect[i].Groups[2].Value, out tmp))
                 {
                     latest = Math.Max(tmp, latest);
                     if (tmp == number)
@@ -106,7 +106,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, latestPastPath, out htmlCollect);
             for (int i = htmlCollect.Count - 1; i >= 0; i--)
             {
-                if (int.TryParse(htmlCollect[i].Groups[4].Value.ToString(), out tmp))
+                if (int.TryParse(htmlCollect[i].Groups[4].Value, out tmp))
                 {
                 }
                 else
@@ -114,7 +114,7 @@ namespace LOTO_WinChecker
                     continue;
                 }
                 int tmp2;
-                if (int.TryParse(htmlCollect[i].Groups[6].Value.ToString(), out tmp2))
+                if (int.TryParse(htmlCollect[i].Groups[6].Value, out tmp2))
                 {
                 }
                 else
@@ -124,7 +124,7 @@ namespace LOTO_WinChecker
                 if (tmp <= number && number <= tmp2)
                 {
                     string pageSrc;
-                    getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out pageSrc);
+                    getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value, Encoding.GetEncoding("utf-8"), out pageSrc);
                     // Range pages use different markup from the latest page, so they go through
                     // the backNumber parser.
                     if (get_loto6_list_from_src_backNumber(pageSrc, result_data, number))
@@ -141,7 +141,7 @@ namespace LOTO_WinChecker
             // contains the draw ends the search.
             for (int i = htmlCollect.Count - 1; i >= 0; i--)
             {
-                getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out htmlSrc);
+                getHtmlSource(loto6BackNumber + htmlCollect[i].Groups[2].Value, Encoding.GetEncoding("utf-8"), out htmlSrc);
                 if (get_loto6_list_from_src(htmlSrc, result_data, number))
                 {
                     return true;
@@ -168,7 +168,7 @@ namespace LOTO_WinChecker
             List<string> str_winNums = new List<string>();
             foreach(Match mc in collect)
             {
-                str_winNums.Add(mc.Groups[2].Value.ToString());
+                str_winNums.Add(mc.Groups[2].Value);
             }
 
             //次にボーナス数を取得
@@ -177,7 +177,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, findBonusNumber, out collect);
             foreach(Match mc in collect)
             {
-                str_bonusNums.Add(mc.Groups[2].Value.ToString());
+                str_bonusNums.Add(mc.Groups[2].Value);
             }
 
             //ロト６回数取得
@@ -188,7 +188,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, findloto6Number, out collect);
             foreach (Match mc in collect)
             {
-                str_loto6Number.Add(mc.Groups[2].Value.ToString());
+                str_loto6Number.Add(mc.Groups[2].Value);
             }
 
             int i;
@@ -226,7 +226,7 @@ namespace LOTO_WinChecker
             List<string> str_winNums = new List<string>();
             for(int i = collect.Count-1; i >= 0; --i)
             {
-                str_winNums.Add(collect[i].Groups[2].Value.ToString());
+                str_winNums.Add(collect[i].Groups[2].Value);
             }
 
             //次にボーナス数を取得
@@ -235,7 +235,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, findBonusNumber, out collect);
             for (int i = collect.Count - 1; i >= 0; --i)
             {
-                str_bonusNums.Add(collect[i].Groups[2].Value.ToString());
+                str_bonusNums.Add(collect[i].Groups[2].Value);
             }
 
             //ロト６回数取得
@@ -244,7 +244,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, findloto6Number, out collect);
             for (int i = collect.Count - 1; i >= 0; --i)
             {
-                str_loto6Number.Add(collect[i].Groups[2].Value.ToString());
+                str_loto6Number.Add(collect[i].Groups[2].Value);
             }
 
             for (int i = 0; i < str_loto6Number.Count; i++)
@@ -287,7 +287,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, latestNumberPath, out latestNumberCollect);
             for (int i = latestNumberCollect.Count - 1; i >= 0; i--)
             {
-                if (int.TryParse(latestNumberCollect[i].Groups[2].Value.ToString(), out tmp))
+                if (int.TryParse(latestNumberCollect[i].Groups[2].Value, out tmp))
                 {
                     latest_number = Math.Max(tmp, latest_number);
                 }
@@ -327,7 +327,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, latestNumberPath, out latestNumberCollect);
             for (int i = latestNumberCollect.Count - 1; i >= 0; i--)
             {
-                if (int.TryParse(latestNumberCollect[i].Groups[2].Value.ToString(), out tmp))
+                if (int.TryParse(latestNumberCollect[i].Groups[2].Value, out tmp))
                 {
                     latest = Math.Max(tmp, latest);
                     if (tmp == number)
@@ -351,7 +351,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, latestTwoPath, out htmlCollect);
             for (int i = htmlCollect.Count - 1; i >= 0; i--)
             {
-                getHtmlSource(loto7BackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out htmlSrc);
+                getHtmlSource(loto7BackNumber + htmlCollect[i].Groups[2].Value, Encoding.GetEncoding("utf-8"), out htmlSrc);
                 if (get_loto7_list_from_src(htmlSrc, result_data, number))
                 {
                     return true;
@@ -378,7 +378,7 @@ namespace LOTO_WinChecker
             List<string> str_winNums = new List<string>();
             for (int i = collect.Count - 1; i >= 0; --i)
             {
-                str_winNums.Add(collect[i].Groups[2].Value.ToString());
+                str_winNums.Add(collect[i].Groups[2].Value);
             }
 
             //次にボーナス数を取得
@@ -387,7 +387,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, findBonusNumber, out collect);
             for (int i = collect.Count - 1; i >= 0; --i)
             {
-                str_bonusNums.Add(collect[i].Groups[2].Value.ToString());
+                str_bonusNums.Add(collect[i].Groups[2].Value);
             }
 
             //ロト７回数取得
@@ -397,7 +397,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, loto7Number, out collect);
             for (int i = collect.Count - 1; i >= 0; --i)
             {
-                str_loto7Number.Add(collect[i].Groups[2].Value.ToString());
+                str_loto7Number.Add(collect[i].Groups[2].Value);
             }
 
             for (int i = 0; i < str_loto7Number.Count; i++)
@@ -441,7 +441,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, latestNumberPath, out latestNumberCollect);
             for (int i = latestNumberCollect.Count - 1; i >= 0; i--)
             {
-                if (int.TryParse(latestNumberCollect[i].Groups[2].Value.ToString(), out tmp))
+                if (int.TryParse(latestNumberCollect[i].Groups[2].Value, out tmp))
                 {
                     latest_number = Math.Max(tmp, latest_number);
                 }
@@ -484,7 +484,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, latestNumberPath, out latestNumberCollect);
             for (int i = latestNumberCollect.Count - 1; i >= 0; i--)
             {
-                if (int.TryParse(latestNumberCollect[i].Groups[2].Value.ToString(), out tmp))
+                if (int.TryParse(latestNumberCollect[i].Groups[2].Value, out tmp))
                 {
                     latest = Math.Max(tmp, latest);
                     if (tmp == number)
@@ -506,7 +506,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, latestPastPath, out htmlCollect);
             for (int i = htmlCollect.Count - 1; i >= 0; i--)
             {
-                if (int.TryParse(htmlCollect[i].Groups[4].Value.ToString(), out tmp))
+                if (int.TryParse(htmlCollect[i].Groups[4].Value, out tmp))
                 {
                 }
                 else
@@ -514,7 +514,7 @@ namespace LOTO_WinChecker
                     continue;
                 }
                 int tmp2;
-                if (int.TryParse(htmlCollect[i].Groups[6].Value.ToString(), out tmp2))
+                if (int.TryParse(htmlCollect[i].Groups[6].Value, out tmp2))
                 {
                 }
                 else
@@ -524,7 +524,7 @@ namespace LOTO_WinChecker
                 if (tmp <= number && number <= tmp2)
                 {
                     string pageSrc;
-                    getHtmlSource(miniLotoBackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out pageSrc);
+                    getHtmlSource(miniLotoBackNumber + htmlCollect[i].Groups[2].Value, Encoding.GetEncoding("utf-8"), out pageSrc);
                     if (get_miniloto_list_from_src_backNumber(pageSrc, result_data, number))
                     {
                         return true;
@@ -537,7 +537,7 @@ namespace LOTO_WinChecker
             // htmlSrc is still the archive index here, as in the six-number lookup.
             for (int i = htmlCollect.Count - 1; i >= 0; i--)
             {
-                getHtmlSource(miniLotoBackNumber + htmlCollect[i].Groups[2].Value.ToString(), Encoding.GetEncoding("utf-8"), out htmlSrc);
+                getHtmlSource(miniLotoBackNumber + htmlCollect[i].Groups[2].Value, Encoding.GetEncoding("utf-8"), out htmlSrc);
                 if (get_miniloto_list_from_src(htmlSrc, result_data, number))
                 {
                     return true;
@@ -562,7 +562,7 @@ namespace LOTO_WinChecker
             List<string> str_winNums = new List<string>();
             foreach (Match mc in collect)
             {
-                str_winNums.Add(mc.Groups[2].Value.ToString());
+                str_winNums.Add(mc.Groups[2].Value);
             }
 
             //次にボーナス数を取得
@@ -571,7 +571,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, findBonusNumber, out collect);
             foreach (Match mc in collect)
             {
-                str_bonusNums.Add(mc.Groups[2].Value.ToString());
+                str_bonusNums.Add(mc.Groups[2].Value);
             }
 
             //ミニロト回数取得
@@ -580,7 +580,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, findMiniLotoNumber, out collect);
             foreach (Match mc in collect)
             {
-                str_miniLotoNumber.Add(mc.Groups[2].Value.ToString());
+                str_miniLotoNumber.Add(mc.Groups[2].Value);
             }
 
             int i;
@@ -615,7 +615,7 @@ namespace LOTO_WinChecker
             List<string> str_winNums = new List<string>();
             for (int i = collect.Count - 1; i >= 0; --i)
             {
-                str_winNums.Add(collect[i].Groups[2].Value.ToString());
+                str_winNums.Add(collect[i].Groups[2].Value);
             }
 
             //次にボーナス数を取得
@@ -626,7 +626,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, findBonusNumber, out collect);
             for (int i = collect.Count - 1; i >= 0; --i)
             {
-                str_bonusNums.Add(collect[i].Groups[2].Value.ToString());
+                str_bonusNums.Add(collect[i].Groups[2].Value);
             }
 
             //ミニロト回数取得
@@ -635,7 +635,7 @@ namespace LOTO_WinChecker
             getMatchSrc(htmlSrc, findMiniLotoNumber, out collect);
             for (int i = collect.Count - 1; i >= 0; --i)
             {
-                str_miniLotoNumber.Add(collect[i].Groups[2].Value.ToString());
+                str_miniLotoNumber.Add(collect[i].Groups[2].Value);
             }
 
             for (int i = 0; i < str_miniLotoNumber.Count; i++)
